@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using Xunit;
+using static BelvaVel.Tests.Ui;
+
+namespace BelvaVel.Tests
+{
+    public class ScanAllTests
+    {
+        private static string Md5(string path)
+        {
+            using (var md5 = MD5.Create())
+                return BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(path))).Replace("-", "");
+        }
+
+        [Fact]
+        public void GlobalSearch_HandsTheSearchForTheFormatToTheShell()
+        {
+            // Mono runs a file named as the quoted URI in place of the Windows shell's search handler.
+            string folder = TempFolder();
+            string handler = Path.Combine(folder, "\"search:query=\"%2A.asi\"&crumb=location:\"");
+            File.WriteAllText(handler, "#!/bin/sh\ntouch searched\n");
+            MakeExecutable(handler);
+            string previous = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = folder;
+            try
+            {
+                WithForm(form =>
+                {
+                    Find<TextBox>(form, "TB_Format").Text = "*.asi";
+                    Analyze(form, 0);
+                    WaitUntil(() => File.Exists(Path.Combine(folder, "searched")));
+                });
+            }
+            finally { Environment.CurrentDirectory = previous; }
+        }
+
+        [Fact]
+        public void OtherGtaGames_ComparesTheFilesOfTheFolderOrOfItsExeWithTheOriginals()
+        {
+            string folder = TempFolder();
+            File.WriteAllText(Path.Combine(folder, "gta_sa.exe"), "changed exe");
+            Directory.CreateDirectory(Path.Combine(folder, "data"));
+            File.WriteAllText(Path.Combine(folder, "data", "gta.dat"), "changed dat");
+            string datHash = Md5(Path.Combine(folder, "data", "gta.dat"));
+
+            foreach (string path in new[] { folder, folder + @"\gta_sa.exe" })
+                WithForm(form =>
+                {
+                    var pathBox = Find<TextBox>(form, "TB_GTAPath");
+                    var button = Find<Button>(form, "But_Analyze");
+                    pathBox.Text = path;
+                    Analyze(form, 2);
+                    WaitUntil(() => button.Enabled);
+
+                    string[] report = Lines(form, "GTA_Exe_List");
+                    Assert.Contains(@"Несоответствие хэшей: \data\gta.dat | " + datHash, report);
+                    Assert.Contains(@"Не удалось получить доступ к файлу: \samp.exe", report);
+                    var checklist = Find<CheckedListBox>(form, "List_Files");
+                    Assert.Equal(24, checklist.Items.Count);
+                    Assert.Empty(checklist.CheckedIndices);
+                    Assert.True(pathBox.Enabled);
+                });
+        }
+
+        [Fact]
+        public void OtherGtaGames_EditingThePathUnticksEveryRow()
+        {
+            WithForm(form =>
+            {
+                var checklist = Find<CheckedListBox>(form, "List_Files");
+                for (int i = 0; i < 24; i++)
+                    checklist.SetItemChecked(i, true);
+                Find<TextBox>(form, "TB_GTAPath").Text = @"D:\Games\SA";
+                Assert.Empty(checklist.CheckedIndices);
+            });
+        }
+
+        [Fact]
+        public void OggReport_HashesTheHostGivenExeAndAppendsEachRun()
+        {
+            string exe = Path.Combine(TempFolder(), "gta_sa.exe");
+            File.WriteAllText(exe, "not the original");
+            string[] run =
+            {
+                "Несоответствие хэш сумм gta_sa.exe. Хэш сумма гта нормального человека  (двойной клик, чтобы скопировать строку):",
+                "942379B10E73129F9DF40FFE3859D13E",
+                "Хэш сумма gta_sa.exe курильщика:",
+                Md5(exe),
+            };
+            WithForm(form =>
+            {
+                form.GTAPath = exe;
+                Analyze(form, 3);
+                Assert.Equal(run, Lines(form, "GTA_Exe_List"));
+                Analyze(form, 3);
+                Assert.Equal(run.Concat(run), Lines(form, "GTA_Exe_List"));
+            });
+        }
+
+        [Fact]
+        public void Closing_HidesTheFormAndKeepsItsLists()
+        {
+            WithForm(form =>
+            {
+                string[] lines = Lines(form, "EXE_ALL");
+                form.Close();
+                Assert.False(form.Visible);
+                Assert.False(form.IsDisposed);
+                Assert.Equal(lines, Lines(form, "EXE_ALL"));
+            });
+        }
+    }
+}
