@@ -1,6 +1,9 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Xunit;
@@ -14,6 +17,19 @@ namespace BelvaVel.Tests
         {
             using (var md5 = MD5.Create())
                 return BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(path))).Replace("-", "");
+        }
+
+        private static string[] SystemInformation()
+        {
+            string[] report = null;
+            WithForm(form =>
+            {
+                var worker = (BackgroundWorker)typeof(Scan_All).GetField("bkW1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Analyze(form, 1);
+                WaitUntil(() => !worker.IsBusy);
+                report = Lines(form, "EXE_ALL");
+            });
+            return report;
         }
 
         [Fact]
@@ -36,6 +52,26 @@ namespace BelvaVel.Tests
                 });
             }
             finally { Environment.CurrentDirectory = previous; }
+        }
+
+        [Fact]
+        public void SystemInformation_ReportsEnvironmentNetworkAndVirtualMachineProcesses()
+        {
+            string sleeper = Path.Combine(TempFolder(), "vmtoolsd");
+            File.Copy("/bin/sleep", sleeper);
+            MakeExecutable(sleeper);
+            Process vm = Process.Start(sleeper, "60");
+            string[] report;
+            try { report = SystemInformation(); }
+            finally { vm.Kill(); }
+
+            Assert.Contains("Имя компьютера: " + Environment.MachineName, report);
+            Assert.Contains("Число ядер процессора: " + Environment.ProcessorCount, report);
+            Assert.Contains("Виртуальная машина (проверка 1): нет", report);
+            Assert.Contains("Сетевое оборудование:", report);
+            int loopback = Array.IndexOf(report, "(Драйвер): lo");
+            Assert.StartsWith("Статус: ", report[loopback + 1]);
+            Assert.Contains("Возможный VMware Workstation: vmtoolsd", report);
         }
 
         [Fact]
