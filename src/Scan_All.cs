@@ -507,7 +507,7 @@ namespace BelvaVel
                 // string.Concat turns a null SelectedItem into an empty string, which
                 // Clipboard.SetText rejects. The empty catch absorbs that as well as clipboard
                 // access errors.
-                Clipboard.SetText(string.Concat(GTA_Exe_List.SelectedItem));
+                Clipboard.SetText(string.Concat(((ListBox)sender).SelectedItem));
             }
             catch { }
         }
@@ -1039,6 +1039,7 @@ namespace BelvaVel
             this.EXE_ALL.Name = "EXE_ALL";
             this.EXE_ALL.Size = new System.Drawing.Size(675, 276);
             this.EXE_ALL.TabIndex = 0;
+            this.EXE_ALL.DoubleClick += new System.EventHandler(this.GTA_Exe_List_DoubleClick);
             // 
             // tabPage4
             // 

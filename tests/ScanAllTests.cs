@@ -138,6 +138,30 @@ namespace BelvaVel.Tests
         }
 
         [Fact]
+        public void DoubleClick_CopiesTheSelectedLineOfEitherList()
+        {
+            MethodInfo onDoubleClick = typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            WithForm(form =>
+            {
+                var systemList = Find<ListBox>(form, "EXE_ALL");
+                var reportList = Find<ListBox>(form, "GTA_Exe_List");
+                reportList.Items.Add("942379B10E73129F9DF40FFE3859D13E");
+
+                systemList.SelectedIndex = 1;
+                onDoubleClick.Invoke(systemList, new object[] { EventArgs.Empty });
+                Assert.Equal(systemList.Items[1], Clipboard.GetText());
+
+                reportList.SelectedIndex = 0;
+                onDoubleClick.Invoke(reportList, new object[] { EventArgs.Empty });
+                Assert.Equal(reportList.Items[0], Clipboard.GetText());
+
+                reportList.SelectedIndex = -1;
+                onDoubleClick.Invoke(reportList, new object[] { EventArgs.Empty });
+                Assert.Equal(reportList.Items[0], Clipboard.GetText());
+            });
+        }
+
+        [Fact]
         public void Closing_HidesTheFormAndKeepsItsLists()
         {
             WithForm(form =>
