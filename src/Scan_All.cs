@@ -115,9 +115,9 @@ namespace BelvaVel
             List_Files.Items.Insert(10, @"\" + "data" + @"\" + "weapon.dat");
             List_Files.Items.Insert(11, @"\" + "data" + @"\" + "vehicles.ide");
             List_Files.Items.Insert(12, @"\" + "data" + @"\" + "peds.ide");
-            List_Files.Items.Insert(13, @"\" + "models" + @"\" + "col" + @"\" + "peds.col");
-            List_Files.Items.Insert(14, @"\" + "models" + @"\" + "col" + @"\" + "vehicles.col");
-            List_Files.Items.Insert(15, @"\" + "models" + @"\" + "col" + @"\" + "weapons.col");
+            List_Files.Items.Insert(13, @"\" + "models" + @"\" + "coll" + @"\" + "peds.col");
+            List_Files.Items.Insert(14, @"\" + "models" + @"\" + "coll" + @"\" + "vehicles.col");
+            List_Files.Items.Insert(15, @"\" + "models" + @"\" + "coll" + @"\" + "weapons.col");
             List_Files.Items.Insert(16, @"\" + "models" + @"\" + "effects.fxp");
             List_Files.Items.Insert(17, @"\" + "models" + @"\" + "effectsPC.txd");
             List_Files.Items.Insert(18, @"\" + "models" + @"\" + "gta_int.img");
@@ -541,10 +541,10 @@ namespace BelvaVel
             // for each Win32_Processor instance.
             foreach (ManagementObject obj in win32Proc.Get())
             {
-                RegistryKey registry = Registry.CurrentUser;
+                RegistryKey registry = Registry.LocalMachine;
                 try
                 {
-                    registry.OpenSubKey(@"SYSTEM\CurrentControlSet\ Enum\PCI\VEN_5333&DEV_8811& SUBSYS_00000000&REV_00");
+                    registry.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\PCI\VEN_5333&DEV_8811&SUBSYS_00000000&REV_00");
                 }
                 catch
                 {
@@ -552,7 +552,7 @@ namespace BelvaVel
                 }
                 // A null result means the key is absent and is reported as no. Any key found at
                 // that path is reported as yes.
-                if (registry.OpenSubKey(@"SYSTEM\CurrentControlSet\ Enum\PCI\VEN_5333&DEV_8811& SUBSYS_00000000&REV_00") == null)
+                if (registry.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\PCI\VEN_5333&DEV_8811&SUBSYS_00000000&REV_00") == null)
                 {
                     this.Invoke(new Action(() => { AddInfoText(1, "Виртуальная машина (проверка 1): нет"); }));
                 }
@@ -566,7 +566,7 @@ namespace BelvaVel
 
 
             NetworkInterface[] networkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
-            String[] macAddresses = new string[13];
+            String[] macAddresses = new string[networkInterfaces.Length];
 
             this.Invoke(new Action(() => { AddInfoText(1, ""); }));
             this.Invoke(new Action(() => { AddInfoText(1, "Сетевое оборудование:"); }));

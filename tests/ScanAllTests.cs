@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 using static BelvaVel.Tests.Ui;
 
@@ -13,6 +14,8 @@ namespace BelvaVel.Tests
 {
     public class ScanAllTests
     {
+        private const string VmKey = @"SYSTEM\CurrentControlSet\Enum\PCI\VEN_5333&DEV_8811&SUBSYS_00000000&REV_00";
+
         private static string Md5(string path)
         {
             using (var md5 = MD5.Create())
@@ -72,6 +75,16 @@ namespace BelvaVel.Tests
             int loopback = Array.IndexOf(report, "(Драйвер): lo");
             Assert.StartsWith("Статус: ", report[loopback + 1]);
             Assert.Contains("Возможный VMware Workstation: vmtoolsd", report);
+        }
+
+        [Fact]
+        public void SystemInformation_VirtualMachineCheck1FindsTheVirtualGraphicsCard()
+        {
+            // Mono keeps the registry in files: take away all that the test makes.
+            string made = Registry.LocalMachine.OpenSubKey("SYSTEM") == null ? "SYSTEM" : VmKey;
+            Registry.LocalMachine.CreateSubKey(VmKey).Close();
+            try { Assert.Contains("Виртуальная машина (проверка 1): да", SystemInformation()); }
+            finally { Registry.LocalMachine.DeleteSubKeyTree(made); }
         }
 
         [Fact]
