@@ -55,7 +55,7 @@ namespace BelvaVel
         /// <summary>
         /// Returns the uppercase hex MD5 of a file, or a one-character code on failure: "0" for I/O
         /// errors, "1" for access violations and "2" for anything else. Each failure also adds a
-        /// line to the report list.
+        /// line to the report list, through Invoke, as bkW2 calls this as well as the UI thread.
         /// </summary>
         private string MD5Checksum(string path)
         {
@@ -79,17 +79,17 @@ namespace BelvaVel
             }
             catch (IOException)
             {
-                AddInfoText(4, "Exception IO Md5: path: " + path);
+                this.Invoke(new Action(() => { AddInfoText(4, "Exception IO Md5: path: " + path); }));
                 return "0";
             }
             catch (AccessViolationException)
             {
-                AddInfoText(4, "Exception AccesViolation Md5: path: " + path);
+                this.Invoke(new Action(() => { AddInfoText(4, "Exception AccesViolation Md5: path: " + path); }));
                 return "1";
             }
             catch
             {
-                AddInfoText(4, "Exception Md5: path: " + path);
+                this.Invoke(new Action(() => { AddInfoText(4, "Exception Md5: path: " + path); }));
                 return "2";
             }
         }
@@ -129,9 +129,9 @@ namespace BelvaVel
         }
 
         /// <summary>
-        /// Page numbers are not tab indexes: 1 writes to EXE_ALL, 3 to List_Files and 4 to
-        /// GTA_Exe_List. Pages 0 and 2 pass the range check and return true without writing. Values
-        /// outside 0 to 4 return false.
+        /// Page numbers are not tab indexes: 0 shows a message box (Global Search has no list), 1
+        /// writes to EXE_ALL, 3 to List_Files and 4 to GTA_Exe_List. Page 2 passes the range check
+        /// and returns true without writing. Values outside 0 to 4 return false.
         /// </summary>
         private bool AddInfoText(int Page, string Text)
         {
@@ -141,6 +141,7 @@ namespace BelvaVel
             }
             switch (Page)
             {
+                case 0: MessageBox.Show(Text); break;
                 case 1: EXE_ALL.Items.Add(Text); break;
                 case 3: List_Files.Items.Add(Text); break;
                 // An InvalidOperationException from the report list is absorbed and turned into a
@@ -401,7 +402,13 @@ namespace BelvaVel
             #endregion ОС
 
             //Выполнение фонового процесса
-            bkW1.RunWorkerAsync();
+            try
+            {
+                // RunWorkerAsync throws InvalidOperationException while bkW1 is still busy. The
+                // catch lets the running report go on below the lines written above.
+                bkW1.RunWorkerAsync();
+            }
+            catch (Exception) { }
         }
 
         private void SCAN_LOADS()

@@ -29,6 +29,8 @@ namespace BelvaVel.Tests
             {
                 var worker = (BackgroundWorker)typeof(Scan_All).GetField("bkW1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 Analyze(form, 1);
+                // Pressed again while bkW1 is busy: its first Invoke waits for this thread.
+                Analyze(form, 1);
                 WaitUntil(() => !worker.IsBusy);
                 report = Lines(form, "EXE_ALL");
             });
