@@ -586,7 +586,7 @@ namespace BelvaVel
                 // Every interface gets a separator and its name whether it is up or down. Only
                 // interfaces that are up get the MAC test.
                 this.Invoke(new Action(() => { AddInfoText(1, "-------------------------------------------------------------------"); }));
-                this.Invoke(new Action(() => { AddInfoText(1, "(Драйвер): " + nic.Name.ToString()); }));
+                this.Invoke(new Action(() => { AddInfoText(1, "(Драйвер): " + nic.Name); }));
 
                 if (nic.OperationalStatus == OperationalStatus.Up)
                 {
