@@ -200,16 +200,16 @@ namespace BelvaVel
             return true;
         }
         /// <summary>
-        /// indexx is a List_Files row. The error text for a bad index is added as a new row of
+        /// index is a List_Files row. The error text for a bad index is added as a new row of
         /// List_Files itself.
         /// </summary>
-        private void SetCheck(int indexx, bool trueornot)
+        private void SetCheck(int index, bool isChecked)
         {
-            if (List_Files.Items.Count >= indexx)
-            { List_Files.SetItemChecked(indexx, trueornot); }
+            if (List_Files.Items.Count >= index)
+            { List_Files.SetItemChecked(index, isChecked); }
             else
             {
-                AddInfoText(3, "ERROR_AT_INDEX: " + indexx);
+                AddInfoText(3, "ERROR_AT_INDEX: " + index);
             }
         }
 
